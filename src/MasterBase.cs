@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// マスターデータを格納するための基底クラス
+/// </summary>
+public class MasterBase
+{
+    public void Load(Dictionary<string, string> param)
+    {
+        foreach (var key in param.Keys)
+        {
+            this.SetField(key, param[key]);
+        }
+    }
+
+    /// <summary>
+    /// Sets the property named key, public or not. A column with no matching property makes prop
+    /// null and throws; unsupported types are left unset.
+    /// </summary>
+    private void SetField(string key, string value)
+    {
+        var prop = this.GetType().GetProperty(key, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+
+        if (prop.PropertyType == typeof(int))
+        {
+            // Parsing uses the current culture and throws on malformed numbers.
+            prop.SetValue(this, int.Parse(value), null);
+        }
+        else if (prop.PropertyType == typeof(string))
+        {
+            prop.SetValue(this, value, null);
+        }
+        else if (prop.PropertyType == typeof(double))
+        {
+            prop.SetValue(this, double.Parse(value), null);
+        }
+    }
+}
