@@ -13,15 +13,19 @@ public class MessageScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // Starts a new coroutine every frame while text is present; the first to finish clears it.
+        // Starts one coroutine when text appears; it clears the text three seconds later.
         if (message != null && !string.IsNullOrEmpty(message.text))
         {
-            coroutine = StartCoroutine("ShowMessage");
+            if (coroutine == null)
+            {
+                coroutine = StartCoroutine("ShowMessage");
+            }
         }
 
         else if (coroutine != null)
         {
             StopCoroutine(coroutine);
+            coroutine = null;
         }
     }
 
@@ -29,5 +33,6 @@ public class MessageScript : MonoBehaviour {
     {
         yield return new WaitForSeconds(3);
         message.text = string.Empty;
+        coroutine = null;
     }
 }
