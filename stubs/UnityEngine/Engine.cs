@@ -18,7 +18,7 @@ namespace UnityEngine
         public static void Frame()
         {
             now += Time.deltaTime;
-            List<MonoBehaviour> scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+            List<MonoBehaviour> scripts = Components<MonoBehaviour>();
             foreach (MonoBehaviour script in scripts.Where(s => !s.started))
             {
                 script.started = true;
