@@ -130,7 +130,7 @@ public static class Host
         string message = GameObject.Find("MessageManager").GetComponent<MessageScript>().message.text;
         string blinking = string.Join(" ", keyGuides.Where(k => GameObject.Find(k).GetComponent<Blinker>() != null));
         Vector2 at = GameObject.Find("charactor").transform.position;
-        return string.Format("{0} ({1}) | typed: {2} | message: {3} | blinking: {4} | charactor: ({5}, {6})",
-            game.goalText.text, game.japaneseText.text, game.scoreText.text, message, blinking, (int)Math.Round(at.x), (int)Math.Round(at.y));
+        return string.Format("{0} ({1}) | typed: {2} | message: {3} | blinking: {4} | charactor: ({5}, {6:0.0})",
+            game.goalText.text, game.japaneseText.text, game.scoreText.text, message, blinking, (int)Math.Round(at.x), at.y);
     }
 }

@@ -35,12 +35,26 @@ public class CharacterManager : MonoBehaviour {
 
     public void Jump()
     {
+        StopRoutine();
         state = CharacterManager.CharacterState.JUMP;
     }
 
     public void JumpHigh()
     {
+        StopRoutine();
         state = CharacterManager.CharacterState.JUMP_HIGH;
+    }
+
+    /// <summary>
+    /// A new jump replaces the one still running.
+    /// </summary>
+    private void StopRoutine()
+    {
+        if (routine != null)
+        {
+            StopCoroutine(routine);
+            routine = null;
+        }
     }
 
     // Use this for initialization
@@ -50,19 +64,26 @@ public class CharacterManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // State stays JUMP until the coroutine resets it after one second, so a new JumpRoutine is
-        // started every frame in that time and the forces stack.
+        // State stays JUMP until the coroutine resets it after one second; the routine is started
+        // once in that time.
         if (state.Equals(CharacterState.JUMP))
         {
-            routine = StartCoroutine("JumpRoutine");
+            if (routine == null)
+            {
+                routine = StartCoroutine("JumpRoutine");
+            }
         }
         else if (state.Equals(CharacterState.JUMP_HIGH))
         {
-            routine = StartCoroutine("JumpHighRoutine");
+            if (routine == null)
+            {
+                routine = StartCoroutine("JumpHighRoutine");
+            }
         }
         else if (routine != null)
         {
             StopCoroutine(routine);
+            routine = null;
         }
     }
 

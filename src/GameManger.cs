@@ -147,7 +147,7 @@ public class GameManger : MonoBehaviour {
                         if (!string.IsNullOrEmpty(newValue))
                         {
                             // 残りの文字入力ガイドを光らせる
-                            string restString = goalText.text.Replace(calcinputText, string.Empty);
+                            string restString = goalText.text.Substring(calcinputText.Length);
 
                             if (string.IsNullOrEmpty(restString))
                             {
@@ -843,11 +843,15 @@ public class GameManger : MonoBehaviour {
     }
 
     /// <summary>
-    /// Skips to the next word without touching the guide or the typed text check.
+    /// Skips to the next word and blinks its guide while the game is played.
     /// </summary>
     public void onNextClick()
     {
         Next();
+        if (state == GameState.PLAYING)
+        {
+            blinkNext(goalText.text.Substring(scoreText.text.Length));
+        }
     }
 
     /// <summary>

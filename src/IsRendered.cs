@@ -7,7 +7,7 @@ using UnityEngine;
 public class IsRendered : MonoBehaviour
 {
     private const string MAIN_CAMERA_TAG_NAME = "MainCamera";
-    private bool _isRendered = true;
+    private bool _isRendered;
 
     // Update is called once per frame
     void Update()

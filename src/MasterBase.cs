@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 
@@ -25,8 +26,8 @@ public class MasterBase
 
         if (prop.PropertyType == typeof(int))
         {
-            // Parsing uses the current culture and throws on malformed numbers.
-            prop.SetValue(this, int.Parse(value), null);
+            // Data files are read the same in every culture; malformed numbers throw.
+            prop.SetValue(this, int.Parse(value, CultureInfo.InvariantCulture), null);
         }
         else if (prop.PropertyType == typeof(string))
         {
@@ -34,7 +35,7 @@ public class MasterBase
         }
         else if (prop.PropertyType == typeof(double))
         {
-            prop.SetValue(this, double.Parse(value), null);
+            prop.SetValue(this, double.Parse(value, CultureInfo.InvariantCulture), null);
         }
     }
 }

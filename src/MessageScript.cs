@@ -9,15 +9,22 @@ public class MessageScript : MonoBehaviour {
 
     public Text message;
     private Coroutine coroutine;
+    private string shown;
 	
 	// Update is called once per frame
 	void Update () {
 
-        // Starts one coroutine when text appears; it clears the text three seconds later.
+        // Starts one coroutine when text appears or changes; it clears the text three seconds later.
         if (message != null && !string.IsNullOrEmpty(message.text))
         {
+            if (coroutine != null && !message.text.Equals(shown))
+            {
+                StopCoroutine(coroutine);
+                coroutine = null;
+            }
             if (coroutine == null)
             {
+                shown = message.text;
                 coroutine = StartCoroutine("ShowMessage");
             }
         }

@@ -100,10 +100,11 @@ public class GameTests
         Assert.Equal("Greate!!", Message());
         Assert.Equal("ຂອບໃຈ", game.goalText.text);
         Assert.True(Blinks("KeyGuide1-10"));
-        Run(30);
-        Assert.True(charactor.position.y > ground + 1);
-        Run(120);
-        Assert.InRange(charactor.position.y, ground - 0.5f, ground + 0.5f);
+        // One push up and one down, however many frames the jump lasts: a small hop.
+        Run(20);
+        Assert.InRange(charactor.position.y, ground + 0.05f, ground + 0.2f);
+        Run(130);
+        Assert.InRange(charactor.position.y, ground - 0.01f, ground + 0.01f);
     }
 
     [Fact]
@@ -112,10 +113,10 @@ public class GameTests
         Type("\n\n\n\n\n\n^[kp");
         Assert.Equal("Congratulations!!", Message());
         Assert.DoesNotContain(Host.keyGuides, Blinks);
-        Run(60);
-        Assert.True(charactor.position.y > -2);
+        Run(20);
+        Assert.InRange(charactor.position.y, -3.95f, -3.8f);
 
-        Run(180);
+        Run(220);
         Type("x");
         Assert.Equal("ຫຼາຍ", game.scoreText.text);
         Assert.Equal("", Message());
@@ -165,6 +166,9 @@ public class GameTests
         Type("x");
         Run(120);
         Assert.Equal("you entered: ປ", Message());
+        Type("z");
+        Run(150);
+        Assert.Equal("you entered: ຜ", Message());
     }
 
     [Fact]
