@@ -46,7 +46,7 @@ public class CharacterManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// A new jump replaces the one still running.
+    /// Stops the running jump, if any; a new jump replaces the one still running.
     /// </summary>
     private void StopRoutine()
     {
@@ -80,10 +80,9 @@ public class CharacterManager : MonoBehaviour {
                 routine = StartCoroutine("JumpHighRoutine");
             }
         }
-        else if (routine != null)
+        else
         {
-            StopCoroutine(routine);
-            routine = null;
+            StopRoutine();
         }
     }
 
