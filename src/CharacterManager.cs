@@ -16,7 +16,7 @@ public class CharacterManager : MonoBehaviour {
         INVISIBLE
     }
 
-    private CharacterManager.CharacterState state;
+    private CharacterState state;
     private Coroutine routine;
     private bool _isShown = true;
 
@@ -36,13 +36,13 @@ public class CharacterManager : MonoBehaviour {
     public void Jump()
     {
         StopRoutine();
-        state = CharacterManager.CharacterState.JUMP;
+        state = CharacterState.JUMP;
     }
 
     public void JumpHigh()
     {
         StopRoutine();
-        state = CharacterManager.CharacterState.JUMP_HIGH;
+        state = CharacterState.JUMP_HIGH;
     }
 
     /// <summary>
