@@ -126,8 +126,7 @@ public class GameManger : MonoBehaviour {
                     // リアルタイム入力文字列取得
                     string newValue = getValue();
 
-                    string calcinputText = string.Empty;
-                    calcinputText = scoreText.text + newValue;
+                    string calcinputText = scoreText.text + newValue;
 
                     // The typed text must stay a prefix of the goal; a key that returns several
                     // characters at once, such as "ຫຼ", is checked as a whole. Example: goal "ກາ",
